@@ -4,7 +4,7 @@ using BaduggiAIProj.RecvData;
 using SocketIO;
 using System;
 using System.Collections.Generic;
-using System.Windows;
+using System.Windows.Forms;
 namespace BaduggiAIProj
 {
     /// <summary>
@@ -660,10 +660,12 @@ namespace BaduggiAIProj
 
             AiNode aiRoom = new AiNode(m_RoomFrame.Frame);
             m_RootNode.AddNext(aiLobby, () => m_SceneState == SceneState.Lobby);
-            // Lobby actions are chained in this order: bell jackpot, key jackpot, join room, make
-            // room. Each has its own condition.
+            // Lobby actions are chained in this order: bell jackpot, key jackpot, coffers, reward,
+            // join room, make room. Each has its own condition.
             aiLobby.AddNext(new AiNode(() => m_LobbyFrame.Frame(LobbyState.Jackpot_Bell)), IsJackpot_Bell)
                 .AddNext(new AiNode(() => m_LobbyFrame.Frame(LobbyState.Jackpot_Key)), IsJackpot_Key)
+                .AddNext(new AiNode(() => m_LobbyFrame.Frame(LobbyState.Coffers)), IsCoffers)
+                .AddNext(new AiNode(() => m_LobbyFrame.Frame(LobbyState.Reward)), IsReward)
                 .AddNext(new AiNode(() => m_LobbyFrame.Frame(LobbyState.JoinRoom)), IsJoinRoom)
                 .AddNext(new AiNode(() => m_LobbyFrame.Frame(LobbyState.MakeRoom)), IsMakeRoom);
             m_RootNode.AddNext(aiRoom, () => m_SceneState == SceneState.Room);

@@ -126,7 +126,7 @@ namespace WindowsFormsApp1
             // list box count.
             data_temp.list.Clear();
 
-            for (int i = 0; i < Math.Max(RoomNamelistBox.Items.Count, data_temp.Count); i++)
+            for (int i = 0; i < System.Math.Max(RoomNamelistBox.Items.Count, data_temp.Count); i++)
             {
                 if (i >= RoomNamelistBox.Items.Count)
                 {
