@@ -453,14 +453,15 @@ namespace BaduggiAIProj
 
         /// <summary>
         /// Stores the cards the current user drew, then puts the next user's room frame into the
-        /// card-change state.
+        /// card-change state. Only the next user's own socket does that, so the ntStartBetting that
+        /// follows on that socket comes after it.
         /// </summary>
         private void Card_Change_Info(SocketIOEvent e)
         {
             string currentUser = e.data.GetField("currentUser").str;
             string nextUser = e.data.GetField("nextUser").str;
             ChangeData(e, currentUser);
-            if (PlayerControll.m_SocketList[nextUser].m_RoomFrame.m_RoomState != RoomState.ChangeCard)
+            if (m_ID == nextUser && PlayerControll.m_SocketList[nextUser].m_RoomFrame.m_RoomState != RoomState.ChangeCard)
                 PlayerControll.m_SocketList[nextUser].m_RoomFrame.m_RoomState = RoomState.ChangeCard;
         }
 
