@@ -1,4 +1,3 @@
-using AI;
 using BaduggiAIProj.Controller;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
@@ -22,17 +21,22 @@ namespace BaduggiAIProj
                 Task.Run(() => Remove(id));
         }
 
+        /// <summary>
+        /// Under the socket handlers' lock, so no handler is rebuilding the player's tree meanwhile
+        /// and none finds the player afterwards.
+        /// </summary>
         private void Remove(string id)
         {
-            if (PlayerControll.m_SocketList.TryGetValue(id, out AIPlayer player))
+            lock (SocketManager.DispatchLock)
             {
-                AiFrame frame = player.m_Frame;
-                lock (frame)
-                    player.StopAi();
-                player.m_SocketManager.Disconnect();
-                PlayerControll.m_SocketList.TryRemove(id, out _);
+                if (PlayerControll.m_SocketList.TryRemove(id, out AIPlayer player))
+                {
+                    lock (player.m_Frame)
+                        player.StopAi();
+                    player.m_SocketManager.Disconnect();
+                }
+                m_RemoveList.TryRemove(id, out _);
             }
-            m_RemoveList.TryRemove(id, out _);
         }
     }
 }

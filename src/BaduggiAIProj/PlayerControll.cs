@@ -19,13 +19,16 @@ namespace BaduggiAIProj.Controller
         /// </summary>
         public void Clear()
         {
-            foreach (AIPlayer player in m_SocketList.Values)
+            lock (SocketManager.DispatchLock)
             {
-                if (player.m_Frame != null)
-                    player.StopAi();
-                player.m_SocketManager?.Disconnect();
+                foreach (AIPlayer player in m_SocketList.Values)
+                {
+                    if (player.m_Frame != null)
+                        player.StopAi();
+                    player.m_SocketManager?.Disconnect();
+                }
+                m_SocketList.Clear();
             }
-            m_SocketList.Clear();
         }
     }
 }

@@ -14,9 +14,9 @@ namespace BaduggiAIProj
     {
         /// <summary>
         /// Every player's handlers share the room cache and the player list, so events are handled
-        /// one at a time across all sockets.
+        /// one at a time across all sockets; whoever takes players out takes this lock too.
         /// </summary>
-        private static readonly object s_DispatchLock = new object();
+        internal static readonly object DispatchLock = new object();
 
         public AIPlayer player;
         private readonly SocketIOClient.SocketIO m_Socket;
@@ -38,8 +38,12 @@ namespace BaduggiAIProj
             m_Socket.ConnectAsync();
         }
 
+        /// <summary>
+        /// For good: a removed player does not reconnect, nor log in again.
+        /// </summary>
         public void Disconnect()
         {
+            m_Socket.Options.Reconnection = false;
             m_Socket.DisconnectAsync();
         }
 
@@ -90,7 +94,7 @@ namespace BaduggiAIProj
                     return;
                 handlers = list.ToArray();
             }
-            lock (s_DispatchLock)
+            lock (DispatchLock)
             {
                 foreach (Action<SocketIOEvent> handler in handlers)
                 {

@@ -214,9 +214,11 @@ namespace WindowsFormsApp1
 
                 JSONObject chipnode = roomNode.GetField("Betting").GetField(temp)[level];
 
-                // Setting Text here raises TextChanged on each box, which runs Input_TextChanged
-                // and SetBettingData while m_SelectBettingRound and m_SelectBettingLevel still
-                // hold the previous selection.
+                // The selection is stored first: setting Text here raises TextChanged on each box,
+                // which runs Input_TextChanged and SetBettingData into the selected level.
+                m_SelectBettingRound = round;
+                m_SelectBettingLevel = level;
+
                 HeightCheckBox.Text = chipnode.GetField("Highest Hand").GetField("Check").n.ToString();
                 HeightBbingBox.Text = chipnode.GetField("Highest Hand").GetField("Bbing").n.ToString();
                 HeightCallBox.Text = chipnode.GetField("Highest Hand").GetField("Call").n.ToString();
@@ -228,9 +230,6 @@ namespace WindowsFormsApp1
                 LowCallBox.Text = chipnode.GetField("Low hand").GetField("Call").n.ToString();
                 LowHalfBox.Text = chipnode.GetField("Low hand").GetField("Half").n.ToString();
                 LowDieBox.Text = chipnode.GetField("Low hand").GetField("Die").n.ToString();
-
-                m_SelectBettingRound = round;
-                m_SelectBettingLevel = level;
             }
 
 
