@@ -39,7 +39,8 @@ namespace WindowsFormsApp1 {
 
         /// <summary>
         /// Polls every 500 ms off the UI thread until no sockets remain, then re-enables the
-        /// calling form and closes this window; it never times out.
+        /// calling form and closes this window; it never times out. Mono does not close a form
+        /// while a message box is up (the second click's), so closing is tried until it takes.
         /// </summary>
         public async void WaitPlayer() {
             Task task = new Task(() => {
@@ -56,7 +57,10 @@ namespace WindowsFormsApp1 {
             await task;
 
             callForm.Enabled = true;
-            Close();
+            while (!IsDisposed) {
+                Close();
+                await Task.Delay(500);
+            }
         }
 
         private void RunningAIProgram_Paint(object sender, PaintEventArgs e) {
