@@ -384,7 +384,10 @@ readline.createInterface({ input: process.stdin }).on('line', (line) => {
   const socket = match && sockets.get(match[1]);
   if (!socket) return console.log('usage: emit ACCOUNT_ID EVENT JSON (the account must be logged in)');
   try {
-    socket.emit(match[2], JSON.parse(match[3]));
+    const data = JSON.parse(match[3]);
+    // A real server sends ntMoveRoom once it has taken the player out of its room.
+    if (match[2] === 'ntMoveRoom' && data.b_is_move_room) leave(socket.data.user, socket);
+    socket.emit(match[2], data);
   } catch (e) {
     console.log('bad JSON: ' + e.message);
   }
