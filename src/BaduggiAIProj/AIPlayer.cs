@@ -123,10 +123,11 @@ namespace BaduggiAIProj
             int n_id = 0; string changeMoney = string.Empty;
             e.data.GetField(ref n_id, "n_id");
             e.data.GetField(ref changeMoney, "big_user_money");
-            // Stops at the first automated player with this id. Other users' money changes are not
-            // tracked here.
+            // Stops at the first automated player with this id, skipping those still logging in.
+            // Other users' money changes are not tracked here.
             foreach (var ai in PlayerControll.m_SocketList)
             {
+                if (ai.Value.m_UserObject == null) continue;
                 if (ai.Value.m_UserObject.mem_n_id == n_id)
                 {
                     ai.Value.m_UserObject.mem_n_money = (long)double.Parse(changeMoney);
@@ -420,9 +421,9 @@ namespace BaduggiAIProj
         {
             string mem_nickname = string.Empty;
             e.data.GetField(ref mem_nickname, "mem_nickname");
-            // GetField leaves the empty default when the field is absent. HasField guards the
-            // dictionary lookup, which throws on an unknown nickname.
-            if (e.data.HasField("mem_nickname"))
+            // GetField leaves the empty default when the field is absent. Only a joiner of this
+            // pool is looked up: the dictionary lookup throws on an unknown nickname.
+            if (e.data.HasField("mem_nickname") && PlayerControll.m_SocketList.ContainsKey(mem_nickname))
             {
                 AIPlayer ai = PlayerControll.m_SocketList[mem_nickname];
                 e.data.GetField(ref ai.m_roomUUID, "str_uuid");

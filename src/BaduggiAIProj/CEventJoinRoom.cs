@@ -74,7 +74,7 @@ namespace BaduggiAIProj {
         }
 
         public override bool Frame() {
-            if (roomMoney == -1) return true;
+            if (roomMoney == -1) return false;
 
             { 
                 // Ends only when the wait has passed and an answer arrived; without an answer the

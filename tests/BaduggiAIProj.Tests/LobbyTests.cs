@@ -38,6 +38,17 @@ namespace BaduggiAIProj.Tests
         }
 
         [Fact]
+        public void JoinRoomWithNoStakeForTheMoneyEndsAtOnce()
+        {
+            GameServer.Reset();
+            // Channel 1 asks for 10000 at least.
+            AIPlayer ai = new AIPlayer("bot01", "", 0, 1, 1) { m_MinChannel = 1, m_MaxChannel = 2, m_UserObject = new userObject { mem_n_money = 5000 } };
+            CLobbyFrame lobby = new CLobbyFrame(ai);
+            lobby.Frame(LobbyState.JoinRoom);
+            Assert.Null(lobby.m_aiEvent);
+        }
+
+        [Fact]
         public void RoomCacheFollowsMadeJoinedAndDeletedRooms()
         {
             GameServer.Reset();
@@ -58,6 +69,12 @@ namespace BaduggiAIProj.Tests
             Assert.Single(RoomControll.RoomDataList);
             Assert.Same(cached, Singleton<RoomControll>.Instance.FindRoom(1002));
             Assert.Equal(500000, cached.m_RoomData.m_RoomPlayerDataList[1].n_money);
+
+            // A real player joins and bets while the bots have not logged in yet.
+            string guest = "{\"str_user_id\":\"guest\",\"n_id\":2001,\"str_nickname\":\"guest\",\"n_money\":50000,\"n_state\":1,\"n_index\":2}";
+            maker.RecvPacket(new SocketIOEvent("ntJoinRoom", new JSONObject("{\"mem_nickname\":\"guest\",\"str_uuid\":\"R1\"," + room + ",\"array_room_users\":[" + user1 + "," + user2 + "," + guest + "]}")));
+            Assert.Same(cached, Singleton<RoomControll>.Instance.FindRoom(2001));
+            maker.RecvPacket(new SocketIOEvent("ntBetting", new JSONObject("{\"str_room_uuid\":\"R1\",\"n_id\":2001,\"n_betting_type\":3,\"big_user_money\":\"49900\"}")));
 
             maker.RecvPacket(new SocketIOEvent("broadCastDeleteRoom", new JSONObject("{\"mem_str_uuid\":\"R1\"}")));
             Assert.Null(Singleton<RoomControll>.Instance.FindRoom("R1"));
