@@ -43,7 +43,7 @@ namespace BaduggiAIProj {
 
         /// <summary>
         /// A join counts as answered by an ntJoinRoom carrying this player's nickname, or by a
-        /// responseError with code -6 for this player's ID; events about other players are ignored.
+        /// responseError of FAIL_JOIN_ROOM for this player's ID; other players' events are ignored.
         /// </summary>
         public void Recv(SocketIOEvent e) {
             if(e.name == "responseError") {
@@ -52,7 +52,7 @@ namespace BaduggiAIProj {
                 e.data.GetField(ref ret_code, "ret_code");
                 e.data.GetField(ref str_user_id, "str_user_id");
                 if (str_user_id == m_aiPlayer.m_ID) {
-                    if (ret_code == -6) {
+                    if ((eRetCode)ret_code == eRetCode.FAIL_JOIN_ROOM) {
                         isRecvOK = true;
                     }
                 }

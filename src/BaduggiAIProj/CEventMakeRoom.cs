@@ -42,8 +42,8 @@ namespace BaduggiAIProj {
         }
 
         /// <summary>
-        /// Counts as answered on an ntJoinRoom for this player's nickname or a responseError with
-        /// code -6 for its ID.
+        /// Counts as answered on an ntJoinRoom for this player's nickname or a responseError of
+        /// FAIL_JOIN_ROOM for its ID.
         /// </summary>
         public void Recv(SocketIOEvent e) {
             if (e.name == "responseError") {
@@ -52,7 +52,7 @@ namespace BaduggiAIProj {
                 e.data.GetField(ref ret_code, "ret_code");
                 e.data.GetField(ref str_user_id, "str_user_id");
                 if (str_user_id == m_aiPlayer.m_ID) {
-                    if (ret_code == -6) {
+                    if ((eRetCode)ret_code == eRetCode.FAIL_JOIN_ROOM) {
                         isRecvOK = true;
                     }
                 }
