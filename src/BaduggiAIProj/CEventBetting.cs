@@ -31,7 +31,7 @@ namespace BaduggiAIProj {
                 m_isSend1 = true;
                 RoomControll.RoomDataGroup room = Singleton<RoomControll>.Instance.FindRoom(m_aiPlayer.m_roomUUID);
                 BettingState betting = GetBetting();
-                Debug.Log($"ID : {m_aiPlayer.m_ID}, SendPacket : {"requestBetting"} {betting}");
+                Debug.Log($"ID : {m_aiPlayer.m_ID}, SendPacket : requestBetting {betting}");
                 m_aiPlayer.m_SocketManager.Send(
                     "requestBetting",
                     new KeyValuePair<string, string>("str_account_id", m_aiPlayer.m_ID),

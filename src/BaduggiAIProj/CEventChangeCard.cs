@@ -28,7 +28,7 @@ namespace BaduggiAIProj {
             List<string> cards = room.m_Arry_UserList.Find(user => user.m_target_str_id == m_aiPlayer.m_ID).m_CardList;
             List<string> best = BestHand(cards);
             string change = string.Join(",", cards.Where(card => !best.Contains(card)));
-            Debug.Log($"ID : {m_aiPlayer.m_ID}, SendPacket : {"requestChangeCard"} [{change}]");
+            Debug.Log($"ID : {m_aiPlayer.m_ID}, SendPacket : requestChangeCard [{change}]");
             m_aiPlayer.m_SocketManager.Send(
                 "requestChangeCard",
                 new KeyValuePair<string, string>("str_account_id", m_aiPlayer.m_ID),

@@ -27,7 +27,7 @@ namespace BaduggiAIProj {
                 ? money - (long)coffers.GetField("deposit").GetField("Condition Money").n
                 : (long)coffers.GetField("withdraw").GetField("Condition Money").n - money;
 
-            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : {"requestConnectCoffer"}");
+            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : requestConnectCoffer");
             m_aiPlayer.m_SocketManager.Send(
                 "requestConnectCoffer",
                 new KeyValuePair<string, string>("str_account_id", aIPlayer.m_ID),

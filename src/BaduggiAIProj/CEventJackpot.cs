@@ -32,7 +32,7 @@ namespace BaduggiAIProj {
             m_isDone = true;
             m_aiPlayer.m_SocketManager.Recv("responseGetJackpot", RecvPacket);
 
-            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : {"requestGetJackpot"}");
+            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : requestGetJackpot");
             m_aiPlayer.m_SocketManager.Send(
                 "requestGetJackpot",
                 new KeyValuePair<string, string>("n_type", m_JackpotType.ToString()),

@@ -27,7 +27,7 @@ namespace BaduggiAIProj {
             // config section.
             ServerConfig.m_AiDataFile.GetField("Join Room").GetField(ref rejoinTimer, "FAIL_JOIN_ROOM To RejoinTimer");
             m_aiPlayer = aIPlayer;
-            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : {"requestJoinRoom"}");
+            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : requestJoinRoom");
             SendTime = DateTime.Now;
             roomMoney = m_aiPlayer.GetMinimumAmount();
             // -1 means no stake is available, so nothing is sent and no reply handlers are hooked.

@@ -7,7 +7,7 @@ namespace BaduggiAIProj {
             m_isDone = true;
             m_aiPlayer.m_SocketManager.Recv("responseUseReward", RecvPacket);
 
-            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : {"requestUseReward"}");
+            Debug.Log($"ID : {aIPlayer.m_ID}, SendPacket : requestUseReward");
             m_aiPlayer.m_SocketManager.Send("requestUseReward");
             return true;
         }
