@@ -8,7 +8,7 @@ namespace WindowsFormsApp1
 {
     /// <summary>
     /// Editor for the bot configuration held in ServerConfig.m_AiDataFile. Edits go straight into
-    /// that shared JSON tree as the user types, and the tree is written out only by SaveRoomName
+    /// that shared JSON tree as the user types, and the tree is written out only by SaveAiData
     /// when the close button is pressed.
     /// </summary>
     public class Form_AiCondition: Form
@@ -22,7 +22,7 @@ namespace WindowsFormsApp1
 
         GroupType m_CurrentType;
 
-        JSONObject roomNode = null;
+        JSONObject aiDataNode = null;
         private void RoomNameListButton_Click(object sender, EventArgs e)
         {
             m_CurrentType = GroupType.RoomNameList;
@@ -120,25 +120,23 @@ namespace WindowsFormsApp1
         /// </summary>
         private void SetRoomData()
         {
-            JSONObject data_temp = roomNode.GetField("Make Room").GetField("Make Room Info").GetField("Random Room Names");
+            JSONObject roomNames = aiDataNode.GetField("Make Room").GetField("Make Room Info").GetField("Random Room Names");
 
-            // Once the list is cleared, data_temp.Count is 0, so the loop bound below equals the
+            // Once the list is cleared, roomNames.Count is 0, so the loop bound below equals the
             // list box count.
-            data_temp.list.Clear();
+            roomNames.list.Clear();
 
-            for (int i = 0; i < System.Math.Max(RoomNamelistBox.Items.Count, data_temp.Count); i++)
+            for (int i = 0; i < System.Math.Max(RoomNamelistBox.Items.Count, roomNames.Count); i++)
             {
                 if (i >= RoomNamelistBox.Items.Count)
                 {
                     continue;
                 }
 
-                string tempdata = (string)RoomNamelistBox.Items[i];
                 // Each name is wrapped in double quotes before being handed to the JSONObject
                 // constructor, so it is stored as a string value. For example, abc is passed as
                 // "abc".
-                string roomName = "\""+tempdata+"\"";
-                data_temp.list.Add(new JSONObject(roomName));
+                roomNames.list.Add(new JSONObject("\"" + RoomNamelistBox.Items[i] + "\""));
             }
         }
 
@@ -162,8 +160,7 @@ namespace WindowsFormsApp1
                 // the text, so level labels must stay single-digit.
                 for (int j = 1; j < 6; j++)
                 {
-                    TreeNode tempNode = new TreeNode(String.Format("Level {0}", j));
-                    betting_Node.Nodes[i].Nodes.Add(tempNode);
+                    betting_Node.Nodes[i].Nodes.Add(new TreeNode(String.Format("Level {0}", j)));
                 }
             }
 
@@ -193,26 +190,26 @@ namespace WindowsFormsApp1
                 SelectNodeGroup.Visible = true;
                 SelectNodeGroup.Text = String.Format("{0} : {1}", e.Node.Parent.Text, e.Node.Text);
 
-                string temp = string.Empty;
+                string roundKey = string.Empty;
                 // These JSON key names must match the ones in SetBettingData, or reads and writes
                 // would go to different arrays.
                 switch (round)
                 {
                     case RoundState.GAMESTART:
-                        temp = "Game Start";
+                        roundKey = "Game Start";
                         break;
                     case RoundState.MORNIN:
-                        temp = "Morning Play";
+                        roundKey = "Morning Play";
                         break;
                     case RoundState.AFTERNOON:
-                        temp = "Afternoon Play";
+                        roundKey = "Afternoon Play";
                         break;
                     case RoundState.EVENING:
-                        temp = "Evening Play";
+                        roundKey = "Evening Play";
                         break;
                 }
 
-                JSONObject chipnode = roomNode.GetField("Betting").GetField(temp)[level];
+                JSONObject chipnode = aiDataNode.GetField("Betting").GetField(roundKey)[level];
 
                 // The selection is stored first: setting Text here raises TextChanged on each box,
                 // which runs Input_TextChanged and SetBettingData into the selected level.
@@ -245,61 +242,61 @@ namespace WindowsFormsApp1
                 return;
 
 
-            string key_1 = string.Empty;
-            string key_2 = string.Empty;
+            string handKey = string.Empty;
+            string actionKey = string.Empty;
             TextBox textBox = sender as TextBox;
 
             // Controls do not override GetHashCode, so this comparison picks out the same box
             // instance.
             if (textBox.GetHashCode().Equals(HeightCheckBox.GetHashCode()))
             {
-                key_1 = "Highest Hand";
-                key_2 = "Check";
+                handKey = "Highest Hand";
+                actionKey = "Check";
             }
             else if (textBox.GetHashCode().Equals(HeightBbingBox.GetHashCode()))
             {
-                key_1 = "Highest Hand";
-                key_2 = "Bbing";
+                handKey = "Highest Hand";
+                actionKey = "Bbing";
             }
             else if (textBox.GetHashCode().Equals(HeightCallBox.GetHashCode()))
             {
-                key_1 = "Highest Hand";
-                key_2 = "Call";
+                handKey = "Highest Hand";
+                actionKey = "Call";
             }
             else if (textBox.GetHashCode().Equals(HeightHalfBox.GetHashCode()))
             {
-                key_1 = "Highest Hand";
-                key_2 = "Half";
+                handKey = "Highest Hand";
+                actionKey = "Half";
             }
             else if (textBox.GetHashCode().Equals(HeightDieBox.GetHashCode()))
             {
-                key_1 = "Highest Hand";
-                key_2 = "Die";
+                handKey = "Highest Hand";
+                actionKey = "Die";
             }
             else if (textBox.GetHashCode().Equals(LowCheckBox.GetHashCode()))
             {
-                key_1 = "Low hand";
-                key_2 = "Check";
+                handKey = "Low hand";
+                actionKey = "Check";
             }
             else if (textBox.GetHashCode().Equals(LowBbingBox.GetHashCode()))
             {
-                key_1 = "Low hand";
-                key_2 = "Bbing";
+                handKey = "Low hand";
+                actionKey = "Bbing";
             }
             else if (textBox.GetHashCode().Equals(LowCallBox.GetHashCode()))
             {
-                key_1 = "Low hand";
-                key_2 = "Call";
+                handKey = "Low hand";
+                actionKey = "Call";
             }
             else if (textBox.GetHashCode().Equals(LowHalfBox.GetHashCode()))
             {
-                key_1 = "Low hand";
-                key_2 = "Half";
+                handKey = "Low hand";
+                actionKey = "Half";
             }
             else if (textBox.GetHashCode().Equals(LowDieBox.GetHashCode()))
             {
-                key_1 = "Low hand";
-                key_2 = "Die";
+                handKey = "Low hand";
+                actionKey = "Die";
             }
             else
             {
@@ -310,7 +307,7 @@ namespace WindowsFormsApp1
             // Half, Call, Die, that Die is taken when the total is under 100, and that earlier
             // actions win when the total is over 100.
             if (int.TryParse(textBox.Text, out int value))
-                SetBettingData(key_1, key_2, value);
+                SetBettingData(handKey, actionKey, value);
         }
 
         /// <summary>
@@ -328,28 +325,28 @@ namespace WindowsFormsApp1
         /// Writes one action chance into the node picked by the last successful double-click. The
         /// default case stops the write when the stored round has no matching JSON key.
         /// </summary>
-        private void SetBettingData(string key_1, string key_2, int data)
+        private void SetBettingData(string handKey, string actionKey, int data)
         {
-            string temp = string.Empty;
+            string roundKey = string.Empty;
             switch (m_SelectBettingRound)
             {
                 case RoundState.GAMESTART:
-                    temp = "Game Start";
+                    roundKey = "Game Start";
                     break;
                 case RoundState.MORNIN:
-                    temp = "Morning Play";
+                    roundKey = "Morning Play";
                     break;
                 case RoundState.AFTERNOON:
-                    temp = "Afternoon Play";
+                    roundKey = "Afternoon Play";
                     break;
                 case RoundState.EVENING:
-                    temp = "Evening Play";
+                    roundKey = "Evening Play";
                     break;
                 default:
                     MessageBox.Show("설정이 잘못되었습니다.");
                     return;
             }
-            roomNode.GetField("Betting").GetField(temp)[m_SelectBettingLevel].GetField(key_1).SetField(key_2, data);
+            aiDataNode.GetField("Betting").GetField(roundKey)[m_SelectBettingLevel].GetField(handKey).SetField(actionKey, data);
         }
 
         /// <summary>
@@ -358,17 +355,17 @@ namespace WindowsFormsApp1
         /// </summary>
         public void InitTime()
         {
-            Betting_Min.Text = roomNode.GetField("Betting").GetField("Betting Random Time").GetField("Min").n.ToString();
-            Betting_Max.Text = roomNode.GetField("Betting").GetField("Betting Random Time").GetField("Max").n.ToString();
+            Betting_Min.Text = aiDataNode.GetField("Betting").GetField("Betting Random Time").GetField("Min").n.ToString();
+            Betting_Max.Text = aiDataNode.GetField("Betting").GetField("Betting Random Time").GetField("Max").n.ToString();
 
-            Card_Min.Text = roomNode.GetField("Betting").GetField("Card Change Random Time").GetField("Min").n.ToString();
-            Card_Max.Text = roomNode.GetField("Betting").GetField("Card Change Random Time").GetField("Max").n.ToString();
+            Card_Min.Text = aiDataNode.GetField("Betting").GetField("Card Change Random Time").GetField("Min").n.ToString();
+            Card_Max.Text = aiDataNode.GetField("Betting").GetField("Card Change Random Time").GetField("Max").n.ToString();
 
-            RoomWait_Min.Text = roomNode.GetField("Betting").GetField("Room Wait Time").GetField("Min").n.ToString();
-            RoomWait_Max.Text = roomNode.GetField("Betting").GetField("Room Wait Time").GetField("Max").n.ToString();
+            RoomWait_Min.Text = aiDataNode.GetField("Betting").GetField("Room Wait Time").GetField("Min").n.ToString();
+            RoomWait_Max.Text = aiDataNode.GetField("Betting").GetField("Room Wait Time").GetField("Max").n.ToString();
 
-            GameWait_Min.Text = roomNode.GetField("Betting").GetField("Game Wait Time").GetField("Min").n.ToString();
-            GameWait_Max.Text = roomNode.GetField("Betting").GetField("Game Wait Time").GetField("Max").n.ToString();
+            GameWait_Min.Text = aiDataNode.GetField("Betting").GetField("Game Wait Time").GetField("Min").n.ToString();
+            GameWait_Max.Text = aiDataNode.GetField("Betting").GetField("Game Wait Time").GetField("Max").n.ToString();
         }
 
         /// <summary>
@@ -397,48 +394,48 @@ namespace WindowsFormsApp1
                 return;
 
             TextBox textBox = sender as TextBox;
-            string key_1 = string.Empty;
-            string key_2 = string.Empty;
+            string timeKey = string.Empty;
+            string boundKey = string.Empty;
 
             if (textBox.GetHashCode().Equals(Betting_Min.GetHashCode()))
             {
-                key_1 = "Betting Random Time";
-                key_2 = "Min";
+                timeKey = "Betting Random Time";
+                boundKey = "Min";
             }
             else if (textBox.GetHashCode().Equals(Betting_Max.GetHashCode()))
             {
-                key_1 = "Betting Random Time";
-                key_2 = "Max";
+                timeKey = "Betting Random Time";
+                boundKey = "Max";
             }
             else if (textBox.GetHashCode().Equals(Card_Min.GetHashCode()))
             {
-                key_1 = "Card Change Random Time";
-                key_2 = "Min";
+                timeKey = "Card Change Random Time";
+                boundKey = "Min";
             }
             else if (textBox.GetHashCode().Equals(Card_Max.GetHashCode()))
             {
-                key_1 = "Card Change Random Time";
-                key_2 = "Max";
+                timeKey = "Card Change Random Time";
+                boundKey = "Max";
             }
             else if (textBox.GetHashCode().Equals(RoomWait_Min.GetHashCode()))
             {
-                key_1 = "Room Wait Time";
-                key_2 = "Min";
+                timeKey = "Room Wait Time";
+                boundKey = "Min";
             }
             else if (textBox.GetHashCode().Equals(RoomWait_Max.GetHashCode()))
             {
-                key_1 = "Room Wait Time";
-                key_2 = "Max";
+                timeKey = "Room Wait Time";
+                boundKey = "Max";
             }
             else if (textBox.GetHashCode().Equals(GameWait_Min.GetHashCode()))
             {
-                key_1 = "Game Wait Time";
-                key_2 = "Min";
+                timeKey = "Game Wait Time";
+                boundKey = "Min";
             }
             else if (textBox.GetHashCode().Equals(GameWait_Max.GetHashCode()))
             {
-                key_1 = "Game Wait Time";
-                key_2 = "Max";
+                timeKey = "Game Wait Time";
+                boundKey = "Max";
             }
             else
             {
@@ -447,19 +444,19 @@ namespace WindowsFormsApp1
             }
 
             if (float.TryParse(textBox.Text, out float value))
-                SetTimeData(key_1, key_2 ,value);
+                SetTimeData(timeKey, boundKey ,value);
         }
 
         /// <summary>
         /// Every time key lives under "Betting", next to the per-round betting arrays.
         /// </summary>
-        private void SetTimeData(string key_1, string key_2 , float data)
+        private void SetTimeData(string timeKey, string boundKey , float data)
         {
-            roomNode.GetField("Betting").GetField(key_1).SetField(key_2, data);
+            aiDataNode.GetField("Betting").GetField(timeKey).SetField(boundKey, data);
         }
-        public void SaveRoomName()
+        public void SaveAiData()
         {
-            ServerConfig.SaveData(roomNode);
+            ServerConfig.SaveData(aiDataNode);
         }
 
         /// <summary>
@@ -467,11 +464,11 @@ namespace WindowsFormsApp1
         /// </summary>
         private void CloseButtonClick(object sender, EventArgs e)
         {
-            SaveRoomName();
+            SaveAiData();
             Close();
         }
         /// <summary>
-        /// Order matters here. roomNode must be set before the room names, the tree and the times
+        /// Order matters here. aiDataNode must be set before the room names, the tree and the times
         /// are read from it. Items.Clear drops the sample names the designer puts into the list
         /// box, so only the names from the configuration appear.
         /// </summary>
@@ -480,9 +477,9 @@ namespace WindowsFormsApp1
             InitializeComponent();
 
             RoomNamelistBox.Items.Clear();
-                roomNode = ServerConfig.m_AiDataFile;
+                aiDataNode = ServerConfig.m_AiDataFile;
 
-            JSONObject roomname = roomNode.GetField("Make Room").GetField("Make Room Info").GetField("Random Room Names");
+            JSONObject roomname = aiDataNode.GetField("Make Room").GetField("Make Room Info").GetField("Random Room Names");
             for (int i = 0; i < roomname.Count; i++)
             {
                 RoomNamelistBox.Items.Add(roomname[i].str);
@@ -495,7 +492,7 @@ namespace WindowsFormsApp1
             ShowUI();
 
             // InitTime runs last, after InitializeComponent has wired the TextChanged handlers, so
-            // loading the boxes also rewrites the same values into roomNode.
+            // loading the boxes also rewrites the same values into aiDataNode.
             InitTime();
         }
 
