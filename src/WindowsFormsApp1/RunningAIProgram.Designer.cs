@@ -29,7 +29,7 @@ namespace WindowsFormsApp1 {
             this.Bot_Stop_Button = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.Refresh_Button = new System.Windows.Forms.Button();
             this.BotID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BotName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Position = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -95,15 +95,15 @@ namespace WindowsFormsApp1 {
             this.label3.TabIndex = 5;
             this.label3.Text = "AI 들이 안전하게 게임에서 나올 때 까지 약간의 시간이 소모될 수 있습니다.";
             // 
-            // button1
+            // Refresh_Button
             // 
-            this.button1.Location = new System.Drawing.Point(370, 38);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(93, 23);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "정보 갱신";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.Refresh_Button.Location = new System.Drawing.Point(370, 38);
+            this.Refresh_Button.Name = "Refresh_Button";
+            this.Refresh_Button.Size = new System.Drawing.Size(93, 23);
+            this.Refresh_Button.TabIndex = 6;
+            this.Refresh_Button.Text = "정보 갱신";
+            this.Refresh_Button.UseVisualStyleBackColor = true;
+            this.Refresh_Button.Click += new System.EventHandler(this.Refresh_Button_Click);
             // 
             // BotID
             // 
@@ -136,7 +136,7 @@ namespace WindowsFormsApp1 {
             this.BackColor = System.Drawing.SystemColors.Info;
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.ControlBox = false;
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.Refresh_Button);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.Bot_Stop_Button);
@@ -161,7 +161,7 @@ namespace WindowsFormsApp1 {
         private System.Windows.Forms.Button Bot_Stop_Button;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button Refresh_Button;
         private System.Windows.Forms.DataGridViewTextBoxColumn BotID;
         private System.Windows.Forms.DataGridViewTextBoxColumn BotName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Position;

@@ -45,8 +45,7 @@ namespace WindowsFormsApp1 {
         public async void WaitPlayer() {
             Task task = new Task(() => {
                 while (true) {
-                    bool check = PlayerControll.m_SocketList.Count == 0;
-                    if (check) break;
+                    if (PlayerControll.m_SocketList.Count == 0) break;
 
                     Thread.Sleep(500);
                 }
@@ -73,20 +72,20 @@ namespace WindowsFormsApp1 {
         public void ShowData() {
             TotalBotCountLabel.Text = string.Format("TOTAL COUNT : {0}", PlayerControll.m_SocketList.Count);
 
-            foreach (KeyValuePair<string, AIPlayer> var in PlayerControll.m_SocketList) {
-                string id = var.Key;
+            foreach (KeyValuePair<string, AIPlayer> pair in PlayerControll.m_SocketList) {
+                string id = pair.Key;
                 // A bot with no user object yet gets a row with only its id and the connecting
                 // status.
-                if (var.Value.m_UserObject == null) {
+                if (pair.Value.m_UserObject == null) {
                     Bot_DataGrid.Rows.Add(id, "", "서버 접속중", "");
                     continue;
                 }
 
-                string nick = var.Value.m_UserObject.mem_str_nickname;
+                string nick = pair.Value.m_UserObject.mem_str_nickname;
                 // Money is cast to int for display.
-                int money = (int)var.Value.m_UserObject.mem_n_money;
+                int money = (int)pair.Value.m_UserObject.mem_n_money;
 
-                string curState = var.Value.m_SceneState.ToString();
+                string curState = pair.Value.m_SceneState.ToString();
 
                 Bot_DataGrid.Rows.Add(id, nick, curState, money.ToString());
             }
@@ -95,7 +94,7 @@ namespace WindowsFormsApp1 {
         /// <summary>
         /// Clearing before rebuilding keeps each bot to one row.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e) {
+        private void Refresh_Button_Click(object sender, EventArgs e) {
             Bot_DataGrid.Rows.Clear();
 
             ShowData();

@@ -18,7 +18,7 @@ namespace BaduggiAIProj.Tests
                 Assert.False(start.Enabled);
 
                 RunningAIProgram monitor = RunningAIProgram.instance;
-                GameServer.Call(monitor, "button1_Click", null, null);
+                GameServer.Call(monitor, "Refresh_Button_Click", null, null);
                 DataGridViewRow[] rows = GameServer.Field<DataGridView>(monitor, "Bot_DataGrid").Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).ToArray();
                 Assert.Equal(new[] { "bot01", "bot02", "bot03", "bot04" }, rows.Select(row => (string)row.Cells[1].Value).OrderBy(nick => nick));
                 Assert.All(rows, row => Assert.True(long.Parse((string)row.Cells[3].Value) > 0));
