@@ -855,8 +855,7 @@ namespace BaduggiAIProj
                 if (money < minValue[channel])
                     return -1;
             }
-            int n = Math.Clamp(channel, 0, Channel.Length - 1);
-            return Channel[n];
+            return Channel[Math.Clamp(channel, 0, Channel.Length - 1)];
         }
         #endregion
     }

@@ -4,14 +4,11 @@ using System;
 namespace BaduggiAIProj
 {
     /// <summary>
-    /// Base
+    /// Base class for one lobby or room action run by an automated player. Init binds it to a
+    /// player, and isInit reports whether that has happened.
     /// </summary>
     public abstract class AiEventClass : IDisposable
     {
-        /// <summary>
-        /// Base class for one lobby or room action run by an automated player. Init binds it to a
-        /// player, and isInit reports whether that has happened.
-        /// </summary>
         protected AIPlayer m_aiPlayer;
         /// <summary>
         /// Starts true. Stop sets it to false.

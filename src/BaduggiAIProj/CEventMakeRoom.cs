@@ -79,9 +79,7 @@ namespace BaduggiAIProj {
         public string GetRandomRoomName() {
             // Random Room Names must hold at least one entry, or the indexing below fails.
             int i = Singleton<cRandom>.Instance.GetRandom(0, room_info.GetField("Random Room Names").Count);
-            string name = room_info.GetField("Random Room Names")[i].str;
-
-            return name;
+            return room_info.GetField("Random Room Names")[i].str;
         }
 
         public override bool Frame() {
